@@ -3,6 +3,9 @@ using UnityEngine;
 [System.Serializable]
 public partial class ControlButtonsScript : MonoBehaviour
 {
+    public float upDownSpeed;
+    public GameObject car;
+
     public virtual void Start()
     {
     }
