@@ -18,6 +18,10 @@ public class RuleTests : PlayerTests
 		Assert.Equal(-0.45f, At("Car").y, 3);
 		Run("click Controls downButton", "frames 30", "click Controls downButtonUnPressed");
 		Assert.Equal(-0.8f, At("Car").y, 3);
+		Run("click StepButtons downButton");
+		Assert.Equal(-0.8f, At("Car").y, 3);
+		Run(Enumerable.Repeat("click StepButtons upButton", 10).ToArray());
+		Assert.Equal(-0.45f, At("Car").y, 3);
 	}
 
 	[Fact]

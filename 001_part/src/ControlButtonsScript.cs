@@ -25,10 +25,10 @@ public partial class ControlButtonsScript : MonoBehaviour
         // Scaling by Time.deltaTime makes speed 3 units per second; at 60 fps one frame moves
         // 0.05.
         car.transform.Translate(Vector3.down * ((float)(upDownSpeed)) * Time.deltaTime);
-        if(!(car.transform.position.y <= -0.45f))
+        if(!(car.transform.position.y >= -0.8f))
         {
             var transformPositionY0 = car.transform.position;
-            transformPositionY0.y = -0.45f;
+            transformPositionY0.y = -0.8f;
             car.transform.position = transformPositionY0;
         }
     }
@@ -39,10 +39,10 @@ public partial class ControlButtonsScript : MonoBehaviour
         car = GameObject.Find("Car");
         // Translate works in the car's local space, so rotation changes the direction.
         car.transform.Translate(Vector3.up * ((float)(upDownSpeed)) * Time.deltaTime);
-        if(!(car.transform.position.y >= -0.8f))
+        if(!(car.transform.position.y <= -0.45f))
         {
             var transformPositionY1 = car.transform.position;
-            transformPositionY1.y = -0.8f;
+            transformPositionY1.y = -0.45f;
             car.transform.position = transformPositionY1;
         }
     }
