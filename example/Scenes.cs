@@ -104,6 +104,8 @@ static class Scenes
 	{
 		Scoreboard();
 		Make("Menu").AddComponent<MainMenuButtons>();
+		// No car here for the camera to follow.
+		Make("Main Camera", 1f, 0f).AddComponent<CameraMovement>();
 	}
 
 	// The RockLooper that counts the score, and the Scripts object whose ScoreViewer shows it.

@@ -149,6 +149,7 @@ public class JobTests : PlayerTests
 		Assert.NotNull(GameObject.Find("Options"));
 		Run("activate CrashedMenu", "click CrashedMenu BackToMenu");
 		Assert.Equal(1, OptionsScript.settingMenuMusic);
+		Assert.Equal(1, Count("Options"));
 		Run("click MusicToggle ToggleMenuMusic");
 		Assert.Equal(1f, AudioListener.volume);
 		Assert.Equal(1, PlayerPrefs.GetInt("settingMenuMusic"));

@@ -97,12 +97,8 @@ public class RuleTests : PlayerTests
 	[Fact]
 	public void CameraWithNoPlayerLogsAndStaysPut()
 	{
-		Run("click Menu StartGame");
-		GameObject.Find("Car").SetActive(false);
-		var camera = new GameObject("Other Camera");
-		camera.AddComponent<CameraMovement>();
-		camera.transform.position = new Vector3(1f, 0f);
-		Assert.Contains("Error: Couldn't find an object with tag 'Player'!", Run("frames 1"));
-		Assert.Equal(1f, camera.transform.position.x);
+		Assert.Contains("Error: Couldn't find an object with tag 'Player'!", Run("click Menu ViewHighscore"));
+		Run("frames 5");
+		Assert.Equal(1f, At("Main Camera").x);
 	}
 }
