@@ -73,8 +73,8 @@ namespace UnityEngine
 		}
 	}
 
+	// The scripts only hand a rotation on; nothing turns, so it holds nothing.
 	public struct Quaternion
 	{
-		public float x, y, z, w;
 	}
 }
