@@ -138,6 +138,13 @@ public class JobTests : PlayerTests
 	[Fact]
 	public void MusicOptionIsToggledSavedAndReadOnce()
 	{
+		// Nothing saved reads as off for the sound as for the toggle; the first press turns it on.
+		AudioListener.volume = 1f;
+		Player.Start();
+		Assert.False(GameObject.Find("MusicToggle").GetComponent<Toggle>().isOn);
+		Assert.Equal(0f, AudioListener.volume);
+		Run("click MusicToggle ToggleMenuMusic");
+		Assert.Equal(1f, AudioListener.volume);
 		PlayerPrefs.SetInt("settingMenuMusic", 1);
 		Player.Start();
 		Assert.True(GameObject.Find("MusicToggle").GetComponent<Toggle>().isOn);

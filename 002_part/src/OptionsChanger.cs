@@ -8,8 +8,10 @@ public class OptionsChanger : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// A missing key reads as 0, so the flag starts false until 1 is saved.
+		// A missing key reads as 0, so the flag starts false until 1 is saved; the sound starts as
+		// the flag says.
 		menuMusic = (PlayerPrefs.GetInt("settingMenuMusic") == 1);
+		AudioListener.volume = menuMusic ? 1 : 0;
 	}
 	
 	public void ToggleMenuMusic() {
