@@ -12,7 +12,7 @@ public static class Player
 	// The objects that have had Awake and the scripts that have had Start.
 	static readonly HashSet<Object> woken = new HashSet<Object>();
 
-	// Starts afresh in the menu, with time running and no key held.
+	// Starts afresh in the menu, with time running, sound at full volume and no key held.
 	public static void Start()
 	{
 		foreach(var gameObject in GameObject.all.ToArray())
@@ -22,6 +22,7 @@ public static class Player
 		woken.Clear();
 		Input.held.Clear();
 		Time.timeScale = 1f;
+		AudioListener.volume = 1f;
 		Application.quitting = false;
 		Load("menu");
 	}

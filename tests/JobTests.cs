@@ -139,8 +139,6 @@ public class JobTests : PlayerTests
 	public void MusicOptionIsToggledSavedAndReadOnce()
 	{
 		// Nothing saved reads as off for the sound as for the toggle; the first press turns it on.
-		AudioListener.volume = 1f;
-		Player.Start();
 		Assert.False(GameObject.Find("MusicToggle").GetComponent<Toggle>().isOn);
 		Assert.Equal(0f, AudioListener.volume);
 		Run("click MusicToggle ToggleMenuMusic");
