@@ -20,30 +20,30 @@ public partial class ControlButtonsScript : MonoBehaviour
     /// </summary>
     public virtual void downButton()
     {
-        upDownSpeed = ((float)(3));
+        upDownSpeed = 3f;
         car = GameObject.Find("Car");
         // Scaling by Time.deltaTime makes speed 3 units per second; at 60 fps one frame moves
         // 0.05.
-        car.transform.Translate(Vector3.down * ((float)(upDownSpeed)) * Time.deltaTime);
-        if(!(car.transform.position.y >= -0.8f))
+        car.transform.Translate(Vector3.down * upDownSpeed * Time.deltaTime);
+        if(car.transform.position.y < -0.8f)
         {
-            var transformPositionY0 = car.transform.position;
-            transformPositionY0.y = -0.8f;
-            car.transform.position = transformPositionY0;
+            var pos = car.transform.position;
+            pos.y = -0.8f;
+            car.transform.position = pos;
         }
     }
 
     public virtual void upButton()
     {
-        upDownSpeed = ((float)(3));
+        upDownSpeed = 3f;
         car = GameObject.Find("Car");
         // Translate works in the car's local space, so rotation changes the direction.
-        car.transform.Translate(Vector3.up * ((float)(upDownSpeed)) * Time.deltaTime);
-        if(!(car.transform.position.y <= -0.45f))
+        car.transform.Translate(Vector3.up * upDownSpeed * Time.deltaTime);
+        if(car.transform.position.y > -0.45f)
         {
-            var transformPositionY1 = car.transform.position;
-            transformPositionY1.y = -0.45f;
-            car.transform.position = transformPositionY1;
+            var pos = car.transform.position;
+            pos.y = -0.45f;
+            car.transform.position = pos;
         }
     }
 

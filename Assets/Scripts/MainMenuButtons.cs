@@ -6,7 +6,7 @@ public class MainMenuButtons : MonoBehaviour
     public virtual void StartGame()
     {
         // Restores normal time, since gameplay may have left timeScale at zero.
-        Time.timeScale = ((float)(1));
+        Time.timeScale = 1f;
         Application.LoadLevel("gameScreen");
     }
 
