@@ -1,7 +1,6 @@
 using UnityEngine;
 
-[System.Serializable]
-public partial class ControlButtonsScript : MonoBehaviour
+public class ControlButtonsScript : MonoBehaviour
 {
     public float upDownSpeed;
     public GameObject car;
@@ -45,9 +44,5 @@ public partial class ControlButtonsScript : MonoBehaviour
             pos.y = -0.45f;
             car.transform.position = pos;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

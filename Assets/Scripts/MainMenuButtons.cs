@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class MainMenuButtons : MonoBehaviour
 {
     public virtual void StartGame()
@@ -28,10 +27,6 @@ public class MainMenuButtons : MonoBehaviour
     }
 
     public virtual void Update()
-    {
-    }
-
-    public virtual void Main()
     {
     }
 }
