@@ -8,7 +8,7 @@ public class CarMovement : MonoBehaviour
 	private int upDownSpeed = 3;
 	private bool goingDown;
 	private bool goingUp;
-	private int scoree;
+	private int score;
 	private GameObject g;
 	public GameObject scoreCounter;
 
@@ -54,10 +54,10 @@ public class CarMovement : MonoBehaviour
 
 		g = GameObject.Find("RockLooper");
 		RockLooperScript script = scoreCounter.GetComponent<RockLooperScript>();
-		scoree = script.score;
+		score = script.score;
 		// The speed grows 0.05 per point, so a score of 40 gives 3. It reaches the cap of 6 at a
 		// score of 100.
-		forwardSpeed = 1f + (0.05f*scoree);
+		forwardSpeed = 1f + (0.05f*score);
 		if(forwardSpeed > 6f)
 		{
 			forwardSpeed = 6f;

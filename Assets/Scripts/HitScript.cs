@@ -16,7 +16,7 @@ public class HitScript : MonoBehaviour {
 	public GameObject scripts;
 	private GameObject g;
 	public GameObject scoreCounter;
-	private int scoree;
+	private int score;
 	private GameObject touchObject;
 	public static int lives;
 	private int coins;
@@ -60,14 +60,14 @@ public class HitScript : MonoBehaviour {
 				crashedMenuMusic.enabled = false;
 				GameObject rockLooper = GameObject.Find("RockLooper");
 				RockLooperScript rockScript = scoreCounter.GetComponent<RockLooperScript>();
-				scoree = rockScript.score;
+				score = rockScript.score;
 				int coinCounter = PlayerPrefs.GetInt("coins", 0);
 				int totalCoinsLastFewTurns;	
 				// Adds the run's boulder score, read from RockLooperScript, to the stored "coins"
 				// total.
-				totalCoinsLastFewTurns = coinCounter + scoree;
+				totalCoinsLastFewTurns = coinCounter + score;
 				PlayerPrefs.SetInt("coins", totalCoinsLastFewTurns);
-				UnityEngine.Debug.Log("Coins this turn: " + scoree);
+				UnityEngine.Debug.Log("Coins this turn: " + score);
 				UnityEngine.Debug.Log("YOUR COINS ARE: " + totalCoinsLastFewTurns);
 				
 				if(ScoreViewer.firstTimeAd)

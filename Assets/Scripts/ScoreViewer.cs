@@ -6,7 +6,7 @@ using UnityEngine.Advertisements;
 public class ScoreViewer : MonoBehaviour {
 	
 	GameObject g;
-	int scoree;
+	int score;
 	public GameObject scoreCounter;
 	public Text currentScore;
 	public Text highscore;
@@ -25,15 +25,15 @@ public class ScoreViewer : MonoBehaviour {
 		
 		g = GameObject.Find ("RockLooper");
 		RockLooperScript rockScript = scoreCounter.GetComponent<RockLooperScript>();
-		scoree = rockScript.score;		
-		currentScore.text = "Score: " + scoree;
+		score = rockScript.score;		
+		currentScore.text = "Score: " + score;
 		int previousScore = PlayerPrefs.GetInt("highscore", 0);
 		// Runs every frame, so the high score is saved and posted live each time the run score
 		// goes past the stored value.
-		if(scoree > previousScore) {
-			PlayerPrefs.SetInt("highscore", scoree);
-			highscore.text = "Highscore: " + scoree;
-			UnityEngine.Social.ReportScore(scoree, "LEADERBOARD_ID", (bool success) => {
+		if(score > previousScore) {
+			PlayerPrefs.SetInt("highscore", score);
+			highscore.text = "Highscore: " + score;
+			UnityEngine.Social.ReportScore(score, "LEADERBOARD_ID", (bool success) => {
 				if(success) {
 					UnityEngine.Debug.Log("Highscore posted!");
 				}
