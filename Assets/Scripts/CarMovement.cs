@@ -9,7 +9,6 @@ public class CarMovement : MonoBehaviour
 	private bool goingDown;
 	private bool goingUp;
 	private int score;
-	private GameObject g;
 	public GameObject scoreCounter;
 
 
@@ -52,7 +51,6 @@ public class CarMovement : MonoBehaviour
 		}
 
 
-		g = GameObject.Find("RockLooper");
 		RockLooperScript script = scoreCounter.GetComponent<RockLooperScript>();
 		score = script.score;
 		// The speed grows 0.05 per point, so a score of 40 gives 3. It reaches the cap of 6 at a

@@ -25,7 +25,7 @@ public class CoinLooper : MonoBehaviour
 				pos.y = -0.87f;
 			}
 			// The original coin stays where it is; only a copy appears ahead.
-			var tmpCoin = Instantiate(collider.gameObject,pos,collider.gameObject.transform.rotation);
+			Instantiate(collider.gameObject,pos,collider.gameObject.transform.rotation);
 		}
 
 	}

@@ -14,7 +14,6 @@ public class HitScript : MonoBehaviour {
 	
 	public GameObject crashedMenu;
 	public GameObject scripts;
-	private GameObject g;
 	public GameObject scoreCounter;
 	private int score;
 	private GameObject touchObject;
@@ -58,7 +57,6 @@ public class HitScript : MonoBehaviour {
 				scripts = GameObject.Find("Scripts");
 				AudioSource crashedMenuMusic = scripts.GetComponent<AudioSource>();
 				crashedMenuMusic.enabled = false;
-				GameObject rockLooper = GameObject.Find("RockLooper");
 				RockLooperScript rockScript = scoreCounter.GetComponent<RockLooperScript>();
 				score = rockScript.score;
 				int coinCounter = PlayerPrefs.GetInt("coins", 0);

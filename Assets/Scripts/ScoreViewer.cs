@@ -5,7 +5,6 @@ using UnityEngine.Advertisements;
 
 public class ScoreViewer : MonoBehaviour {
 	
-	GameObject g;
 	int score;
 	public GameObject scoreCounter;
 	public Text currentScore;
@@ -23,7 +22,6 @@ public class ScoreViewer : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		g = GameObject.Find ("RockLooper");
 		RockLooperScript rockScript = scoreCounter.GetComponent<RockLooperScript>();
 		score = rockScript.score;		
 		currentScore.text = "Score: " + score;
